@@ -86,8 +86,7 @@ public class BakuManager : MonoBehaviour {
 
 				GlobalScore globalScore = GameObject.Find("globalGameManager").GetComponent<GlobalScore>();
 				// The score never drops below zero, e.g. 5 minus 10 gives 0, not -5.
-				int differentScore = globalScore.score - 10;
-				if (differentScore > 0) {
+				if (globalScore.score - 10 > 0) {
 					globalScore.score -=10;
 				} else {
 					globalScore.score = 0;

@@ -5,8 +5,7 @@ public class ScoreTertinggi : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Returns 0 when no best score has been saved yet.
-		int Slightscore = PlayerPrefs.GetInt ("BenerGame");
-		scFin.GetComponent<UnityEngine.UI.Text>().text = Slightscore+string.Empty;
+		scFin.GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetInt ("BenerGame")+string.Empty;
 	}
 
 
