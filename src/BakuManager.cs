@@ -63,7 +63,7 @@ public class BakuManager : MonoBehaviour {
 		InvokeRepeating("updateTimer",1,1);
 	}
 	
-	public void cekBener(int nahiya){
+	public void cekBener(int pilihan){
 		// On the last question any pick, right or wrong, ends the game without scoring it.
 		if(currentTanyanum==tbaku.Length-1){
 			if (PlayerPrefs.GetInt ("BenerGame") < GameObject.Find ("globalGameManager").GetComponent<GlobalScore> ().score) {
@@ -72,7 +72,7 @@ public class BakuManager : MonoBehaviour {
 			}
 			SceneManager.LoadScene ("fin");
 		}else{
-			if(nahiya==yangBenar){
+			if(pilihan==yangBenar){
 				GlobalScore globalScore = GameObject.Find("globalGameManager").GetComponent<GlobalScore>();
 				globalScore.score+=10;
 				GameObject.Find("Score").GetComponent<Text>().text="Skor: "+globalScore.score;
