@@ -7,7 +7,7 @@ public class ScoreFin : MonoBehaviour {
 	void Start () {
 		
 		// Reads the score before clearing it so the next game starts from zero.
-		txtscoreFin.text=((GameObject.Find("globalGameManager").GetComponent<GlobalScore>().score)+string.Empty);  
+		txtscoreFin.text=GameObject.Find("globalGameManager").GetComponent<GlobalScore>().score+string.Empty;
 		GameObject.Find ("globalGameManager").GetComponent<GlobalScore> ().score = 0;
 	}
 
